@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class Attemps_Counter : MonoBehaviour
+{
+	private void Start()
+	{
+        // Zeroed on Start so each load of the level begins a fresh attempt tally.
+        count = 0;
+    }
+
+
+
+	private void Update()
+	{
+	}
+}
