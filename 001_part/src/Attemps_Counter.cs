@@ -3,6 +3,8 @@ using UnityEngine.UI;
 
 public partial class Attemps_Counter : MonoBehaviour
 {
+	public int count;
+
 	private void Start()
 	{
         // Zeroed on Start so each load of the level begins a fresh attempt tally.

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 public partial class scriptTexttest : MonoBehaviour
 {
+    public Text bubbleText;
 
     // Start is called before the first frame update
     void Start()

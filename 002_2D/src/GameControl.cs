@@ -95,3 +95,9 @@ public class GameControl : MonoBehaviour {
 		AttemptsText.text = "Attempts : " + Attempts.ToString();
 	}
 }
+
+//Saved attempts data
+[Serializable]
+public class PlayerData {
+	public int Attempts;
+}

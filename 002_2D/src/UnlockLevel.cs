@@ -62,3 +62,9 @@ public class UnlockLevel : MonoBehaviour {
 		}
 	}
 }
+
+//Saved unlock data
+[Serializable]
+public class LevelData {
+	public float unlockedLevel;
+}
