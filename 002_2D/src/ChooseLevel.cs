@@ -301,7 +301,7 @@ public class ChooseLevel : MonoBehaviour {
             B1_2.SetActive(false);
             B1_3.SetActive(false);
             B1_4.SetActive(false);
-            B1_5.SetActive(true);
+            B1_5.SetActive(false);
             Act2.SetActive(false);
             A2.SetActive(false);
         }
