@@ -43,7 +43,7 @@ namespace UnityEngine
         internal bool kept;
         bool active = true;
 
-        public GameObject(string name = "GameObject")
+        public GameObject(string name)
         {
             this.name = name;
             transform = new Transform { gameObject = this };
@@ -85,7 +85,7 @@ namespace UnityEngine
         }
 
         // Calls the named method, whatever its access, on each component that has it.
-        public void SendMessage(string methodName, object value = null)
+        public void SendMessage(string methodName, object value)
         {
             foreach (Component component in components.ToArray())
                 if (live)
