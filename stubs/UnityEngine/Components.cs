@@ -10,7 +10,7 @@ namespace UnityEngine
         // A force over one fixed step on a body of mass 1.
         public void AddForce(Vector2 force)
         {
-            velocity = velocity + force * Time.fixedDeltaTime;
+            velocity = new Vector2(velocity.x + force.x * Time.fixedDeltaTime, velocity.y + force.y * Time.fixedDeltaTime);
         }
     }
 
