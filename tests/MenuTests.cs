@@ -89,9 +89,11 @@ public class MenuTests : SceneTest
     public void ActTwoListShowsOneEntryMoreEachLevel()
     {
         ChooseLevel menu = Menu();
-        AssertOneMoreEachLevel(menu.ActII, 11, 16,
-            new[] { menu.A21, menu.A22, menu.A23, menu.A24, menu.A25 },
-            new[] { null, menu.B2_2, menu.B2_3, menu.B2_4, menu.B2_5 });
+        GameObject[] entries = { menu.A21, menu.A22, menu.A23, menu.A24, menu.A25 }, locks = { null, menu.B2_2, menu.B2_3, menu.B2_4, menu.B2_5 };
+        // 10, where the level screen first shows Act II, opens it as 11 does.
+        AssertOneMoreEachLevel(menu.ActII, 10, 10, entries, locks);
+        Assert.True(menu.Act2.activeSelf);
+        AssertOneMoreEachLevel(menu.ActII, 11, 16, entries, locks);
         Assert.True(menu.Act2.activeSelf);
     }
 

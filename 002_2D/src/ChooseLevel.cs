@@ -329,16 +329,16 @@ public class ChooseLevel : MonoBehaviour {
     }
 
     /// <summary>
-    /// Act II spans levels 11 to 15 with the same one-per-level pattern, using A2x and B2_x. Values
-    /// below 11 match no block. A value of 16 or more runs both of the last two blocks, which set
-    /// identical states.
+    /// Act II spans levels 11 to 15 with the same one-per-level pattern, using A2x and B2_x. 10, where
+    /// the level screen first shows Act II, opens it as 11 does, and values below 10 match no block. A
+    /// value of 16 or more runs both of the last two blocks, which set identical states.
     /// </summary>
     public void ActII()
     {
         Creditbtn.SetActive(false);
         QuitBtn.SetActive(false);
         NameImage.SetActive(false);
-        if (UnlockLevel.control.unlockedLevel == 11)
+        if (UnlockLevel.control.unlockedLevel == 10 || UnlockLevel.control.unlockedLevel == 11)
         {
             changePanel.SetActive(false);
             PlayBtn.SetActive(false);
