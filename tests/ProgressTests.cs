@@ -93,7 +93,6 @@ public class ProgressTests : SceneTest
         game.Attempts = 4;
         unlock.Load();
         game.Load();
-        game.ResetAttemts();
         Assert.Equal((1f, 4), (unlock.unlockedLevel, game.Attempts));
 
         File.WriteAllText(dataPath + "/LevelInfo.dat", "not JSON");

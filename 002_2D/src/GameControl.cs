@@ -58,14 +58,13 @@ public class GameControl : MonoBehaviour {
 	public void ResetAttemts()
 	{
 		// The file itself is not rewritten here. Save must be called for the zero to persist.
-		// Without a file, Attempts is left as it is.
 		if (File.Exists(Application.persistentDataPath + "/GameInfo.dat"))
 		{
 			PlayerData data = ReadData ();
 			if (data != null)
 				data.Attempts = 0;
-			Attempts = 0;
 		}
+		Attempts = 0;
 	}
 
 	private PlayerData ReadData()
