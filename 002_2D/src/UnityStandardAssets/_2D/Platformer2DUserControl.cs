@@ -165,10 +165,11 @@ namespace UnityStandardAssets._2D
         
         public void JumpOnes()
         {
-            // m_Grounded is not cleared here. It stays true until the next FixedUpdate recomputes
-            // it, so each call before then adds force again.
+            // Clearing m_Grounded stops a second call adding force again before the next ground
+            // check, as in Move.
             if (m_Grounded)
             {
+                m_Grounded = false;
                 m_Rigidbody2D.AddForce(new Vector2(0f, m_JumpForce));
             }
         }
