@@ -63,9 +63,9 @@ namespace UnityStandardAssets._2D
             }
         }
 
-        public void Sliding(float horizontalInput)
+        public void Sliding(float slideInput)
         {
-            Slide = horizontalInput;
+            Slide = slideInput;
         }
     }
 
